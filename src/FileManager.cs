@@ -96,9 +96,10 @@ namespace Filexa
                 token.ThrowIfCancellationRequested();
                 // One report per percent: a report for every file would flood the UI thread, so
                 // neither the status line nor Cancel would answer until the work was done.
-                if (i * 100 / files.Count > reportedPercent)
+                int percent = i * 100 / files.Count;
+                if (percent > reportedPercent)
                 {
-                    reportedPercent = i * 100 / files.Count;
+                    reportedPercent = percent;
                     progress.Report(new ProgressReport
                     {
                         PercentComplete = reportedPercent,
