@@ -50,6 +50,7 @@ namespace Filexa
             folderPathTextBox.Location = new System.Drawing.Point(12, 37);
             folderPathTextBox.Multiline = true;
             folderPathTextBox.Name = "folderPathTextBox";
+            folderPathTextBox.ReadOnly = true;
             folderPathTextBox.Size = new System.Drawing.Size(523, 29);
             folderPathTextBox.TabIndex = 0;
             // 

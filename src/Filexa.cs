@@ -15,10 +15,11 @@ namespace Filexa
             InitializeComponent();
             _fileManager = new FileManager();
 
-            // Load the last used folder path from settings
+            // Load the last used folder path from settings and show it in the path box
             if (!string.IsNullOrEmpty(Properties.Settings.Default.selectedFolder))
             {
                 selectedFolder = Properties.Settings.Default.selectedFolder;
+                folderPathTextBox.Text = selectedFolder;
             }
         }
 

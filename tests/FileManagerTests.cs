@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Filexa
@@ -26,12 +27,16 @@ namespace Filexa
         public void Dispose() => Directory.Delete(_folder, true);
 
         [Fact]
-        public void StartOpensTheMainWindow()
+        public void StartOpensTheMainWindowShowingTheSavedFolder()
         {
+            Properties.Settings.Default.selectedFolder = _folder;
             using (var form = new Filexa())
             {
                 form.Show();
                 Assert.True(form.Visible);
+                var pathBox = (TextBox)form.Controls["folderPathTextBox"];
+                Assert.Equal(_folder, pathBox.Text);
+                Assert.True(pathBox.ReadOnly);
             }
         }
 
