@@ -25,19 +25,19 @@ namespace Filexa
 
         private void browseButton_Click(object sender, EventArgs e)
         {
-            using (var f = new FolderBrowserDialog())
+            using (var folderDialog = new FolderBrowserDialog())
             {
                 // Check if a folder was previously selected
                 if (!string.IsNullOrEmpty(selectedFolder))
                 {
                     // Tell the dialog to open in the saved folder
-                    f.SelectedPath = selectedFolder;
+                    folderDialog.SelectedPath = selectedFolder;
                 }
 
-                if (f.ShowDialog() == DialogResult.OK)
+                if (folderDialog.ShowDialog() == DialogResult.OK)
                 {
-                    folderPathTextBox.Text = f.SelectedPath;
-                    selectedFolder = f.SelectedPath;
+                    folderPathTextBox.Text = folderDialog.SelectedPath;
+                    selectedFolder = folderDialog.SelectedPath;
                     // Save the new folder path to settings
                     Properties.Settings.Default.selectedFolder = selectedFolder;
                     // The setting is user-scoped, so the folder is reloaded by the constructor on
