@@ -150,9 +150,9 @@ namespace Filexa
             // and can set controls directly even when reports come from background work.
             var progress = new Progress<ProgressReport>(report =>
             {
-                // ProgressBar.Value throws when set above Maximum (100 by default), so reported
-                // percentages are capped at 100 before assignment.
-                progressBar.Value = Math.Min(100, report.PercentComplete);
+                // ProgressBar.Value throws when set above Maximum, so reported percentages are
+                // capped at Maximum before assignment.
+                progressBar.Value = Math.Min(progressBar.Maximum, report.PercentComplete);
                 statusLabel.Text = report.StatusMessage;
             });
 
