@@ -16,12 +16,12 @@ namespace Filexa
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "filexa-" + Guid.NewGuid().ToString("N"));
         private readonly FileManager _fileManager = new FileManager();
         private readonly List<ProgressReport> _reports = new List<ProgressReport>();
-        private readonly Progress _progress;
+        private readonly RecordingProgress _progress;
 
         public FileManagerTests()
         {
             Directory.CreateDirectory(_folder);
-            _progress = new Progress(_reports);
+            _progress = new RecordingProgress(_reports);
         }
 
         public void Dispose() => Directory.Delete(_folder, true);
@@ -98,7 +98,7 @@ namespace Filexa
             Write("a/2.txt", "2");
             using (var source = new CancellationTokenSource())
             {
-                var cancelling = new Progress(_reports, source.Cancel);
+                var cancelling = new RecordingProgress(_reports, source.Cancel);
 
                 await Assert.ThrowsAnyAsync<OperationCanceledException>(() => _fileManager.UnfolderFilesAsync(_folder, cancelling, source.Token));
             }
@@ -170,12 +170,12 @@ namespace Filexa
             .ToArray();
 
         /// <summary>Records each report as it is made, and runs an action after the first.</summary>
-        private class Progress : IProgress<ProgressReport>
+        private class RecordingProgress : IProgress<ProgressReport>
         {
             private readonly List<ProgressReport> _reports;
             private readonly Action _afterFirst;
 
-            public Progress(List<ProgressReport> reports, Action afterFirst = null)
+            public RecordingProgress(List<ProgressReport> reports, Action afterFirst = null)
             {
                 _reports = reports;
                 _afterFirst = afterFirst;
